@@ -52,7 +52,7 @@ namespace EVA2
             /// <returns>The learning rate.</returns>
             private double LearningRate(int it)
             {
-                return Math.Exp(it / -1000) * 0.1;
+                return Math.Exp(it / -1000.0) * 0.1;
             }
             /// <summary>
             /// Gets the strength of the gauss function. The higher the iteration, the slower the strength.
