@@ -169,6 +169,7 @@ namespace EVA2
 
         private double LoadData(double[,] zScoreCon, int numSubs)
         {
+            this.patterns.Clear();
             for (int i = 0; i < numSubs; i++)
             {
                 // A fresh array per record keeps normalisation from altering zScoreCon. Only the
@@ -185,7 +186,7 @@ namespace EVA2
 
         /// <summary>
         /// For each dimension, the values are equalised. This means that the values of patterns
-        /// in one dimension are divided by their average.
+        /// in one dimension are divided by the average of their magnitudes.
         /// </summary>
         private double NormalisePatterns()
         {
@@ -194,14 +195,17 @@ namespace EVA2
                 double summ = 0;              
                 for (int p = 0; p < this.patterns.Count; p++)
                 {
-                    summ += this.patterns[p][d];
+                    summ += Math.Abs(this.patterns[p][d]);
                 }
                 double avg = summ / this.patterns.Count;
                 for (int p = 0; p < this.patterns.Count; p++)
                 {
-                    // Values 2, 4 and 6 have mean 4 and become 0.5, 1 and 1.5. A mean of 0 gives
-                    // infinite or NaN values, since double division does not throw.
-                    this.patterns[p][d] = this.patterns[p][d] / avg;
+                    // Values 2, 4 and 6 have mean 4 and become 0.5, 1 and 1.5; -1 and 1 stay -1 and
+                    // 1. A column of zeros stays zero.
+                    if (avg > 0)
+                    {
+                        this.patterns[p][d] = this.patterns[p][d] / avg;
+                    }
                 }
             }
             return 0;
