@@ -229,8 +229,7 @@ namespace EVA2
                 List<double[]> todo = new List<double[]>();
                 foreach (double[] pattern in this.patterns)
                 {
-                    double[] test = pattern;
-                    todo.Add(test);
+                    todo.Add(pattern);
                 }
                 for (int t = 0; t < this.patterns.Count; t++)
                 {
