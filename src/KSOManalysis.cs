@@ -269,15 +269,13 @@ namespace EVA2
         }   // end train pattern
         private void Classify(int numSubs, int col_Size, ref double[] columns2)
         {
-            double[] zValsSOMOut = new double[numSubs];
             for (int i = 0; i < this.patterns.Count; i++)
             {
                 Node n = Winner(patterns[i]);
                 // The score is (X + 4) / (Y + 1) / 4, so X=2, Y=1 gives 0.75. Different nodes can
                 // share a score: (0,0) and (4,1) both give 1.
-                zValsSOMOut[i] = n.X + 4;
-                zValsSOMOut[i] = (zValsSOMOut[i] / (n.Y + 1)) / 4;
-                columns2[i] = zValsSOMOut[i];
+                columns2[i] = n.X + 4;
+                columns2[i] = (columns2[i] / (n.Y + 1)) / 4;
             }
 
         }   // end classify
